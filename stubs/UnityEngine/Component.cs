@@ -9,6 +9,12 @@ namespace UnityEngine {
 		internal bool awake;
 		internal bool started;
 
+		// A component goes by its object's name.
+		public override string name {
+			get { return gameObject.name; }
+			set { gameObject.name = value; }
+		}
+
 		public Transform transform {
 			get { return gameObject.transform; }
 		}

@@ -17,6 +17,11 @@ namespace UnityEngine {
 			values [key] = value;
 		}
 
+		// The keys set so far, for the start to show what the scripts saved.
+		public static string[] keys {
+			get { return new List<string> (values.Keys).ToArray (); }
+		}
+
 		public static void DeleteAll () {
 			values.Clear ();
 		}
