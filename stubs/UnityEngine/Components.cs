@@ -55,10 +55,8 @@ namespace UnityEngine {
 	[AttributeUsage (AttributeTargets.Field)]
 	public class TooltipAttribute : Attribute {
 
-		public readonly string tooltip;
-
+		// The tooltip shows in the editor, which is not here.
 		public TooltipAttribute (string tooltip) {
-			this.tooltip = tooltip;
 		}
 	}
 }

@@ -65,19 +65,11 @@ namespace UnityEngine {
 		}
 	}
 
+	// There is no renderer, so a colour carries nothing.
 	public struct Color {
 
-		public float r, g, b, a;
-
-		public Color (float r, float g, float b, float a) {
-			this.r = r;
-			this.g = g;
-			this.b = b;
-			this.a = a;
-		}
-
 		public static Color red {
-			get { return new Color (1, 0, 0, 1); }
+			get { return new Color (); }
 		}
 	}
 
