@@ -1,5 +1,5 @@
 // Stands in for the Unity engine's Object: names, copies and destroys the objects of the scene.
-using System;
+using System.Collections.Generic;
 
 namespace UnityEngine {
 
@@ -51,7 +51,7 @@ namespace UnityEngine {
 
 		// All the objects of the scene of that type, inactive ones too, in the order they were made.
 		public static T[] FindObjectsOfType<T> (bool includeInactive) where T : Object {
-			var found = new System.Collections.Generic.List<T> ();
+			var found = new List<T> ();
 			foreach (GameObject go in PlayerLoop.scene.ToArray ()) {
 				if (!includeInactive && !go.activeInHierarchy)
 					continue;
