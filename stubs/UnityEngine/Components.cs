@@ -10,6 +10,7 @@ namespace UnityEngine {
 
 		public void SetBool (string name, bool value) {
 			bools [name] = value;
+			Console.WriteLine (gameObject.name + "/Animator." + name + " = " + value);
 		}
 
 		public bool GetBool (string name) {
