@@ -50,7 +50,13 @@ public class raycast : MonoBehaviour {
 					
 
 		// The checks run in order, and each active weapon overwrites wep, so with several active
-		// the last one listed wins. With none active, wep keeps the previous weapon.
+		// the last one listed wins. With none active, wep keeps the previous weapon; before any has
+		// been, nothing fires.
+		if (M1911.activeSelf)
+		{
+			wep = M1911.GetComponent<WeaponBehavior>();
+		}
+
 		if (mp5behavious.activeSelf)
 		{
 			wep = mp5behavious.GetComponent<WeaponBehavior>();
@@ -140,7 +146,7 @@ public class raycast : MonoBehaviour {
 
 
 
-		if(Physics.Raycast(ray, out hit, range) && hit.collider.tag == "Flesh" )
+		if(wep != null && Physics.Raycast(ray, out hit, range) && hit.collider.tag == "Flesh" )
 		{
 			wep.Fire();
 			if(wep.bulletsLeft == 0)

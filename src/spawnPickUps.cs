@@ -155,8 +155,12 @@ public class spawnPickUps : MonoBehaviour {
 
 
 		SelctAmmo ();
-		// Slots not filled above keep whatever the inspector left. The pick is redrawn until it
-		// lands on a non-empty one.
+		// With no weapon owned the pick is slot 0, whatever the inspector left there; nothing spawns
+		// when it is empty.
+		if (index == 0 && !ammoRefArry [ammoSpawn]) {
+			return;
+		}
+		// The pick is redrawn until it lands on a non-empty slot.
 		while(!ammoRefArry [ammoSpawn]) {
 			SelctAmmo ();
 		}
@@ -169,8 +173,8 @@ public class spawnPickUps : MonoBehaviour {
 	}
 
 	void SelctAmmo() {
-		// The upper bound is exclusive, so every slot of ammoRefArry can be picked.
-		ammoSpawn = Random.Range(0, ammoRefArry.Length);
+		// The upper bound is exclusive, so only the slots filled for owned weapons can be picked.
+		ammoSpawn = Random.Range(0, index);
 		Debug.Log (ammoSpawn);
 	}
 	// Update is called once per frame

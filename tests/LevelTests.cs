@@ -43,13 +43,19 @@ public class LevelTests {
 	public void SpawnPickUpsSpawnsOneOwnedWeaponsPickupOrTheDefault () {
 		Program.Play ("level");
 		Assert.Equal (1, Scene.Count ("M1911Ammo(Clone)"));
+		// No weapon owned and every slot empty: nothing spawns, and the game goes on.
+		spawnPickUps pickUps = Scene.Script<spawnPickUps> ();
+		pickUps.ammoRefArry = new GameObject[15];
+		UnityEngine.Object.Instantiate (pickUps.gameObject, pickUps.transform.position, pickUps.transform.rotation);
+		Program.Play ("wait:0.1");
+		Assert.Equal (1, Scene.Count ("M1911Ammo(Clone)"));
 
 		Program.Play (allWeapons);
 		Program.Play ("level");
 		GameObject[] spawned = Array.FindAll (UnityEngine.Object.FindObjectsOfType<GameObject> (true), go => go.name.EndsWith ("Ammo(Clone)"));
 		Assert.Single (spawned);
 		Assert.NotEqual ("M1911Ammo(Clone)", spawned [0].name);
-		spawnPickUps pickUps = Scene.Script<spawnPickUps> ();
+		pickUps = Scene.Script<spawnPickUps> ();
 		Assert.Equal (15, pickUps.index);
 		for (int i = 0; i < 15; i++)
 			Assert.Same (pickUps.ammorArray [i].gunAmmoObject, pickUps.ammoRefArry [i]);
@@ -68,6 +74,14 @@ public class LevelTests {
 		Program.Play ("wait:1");
 		Assert.Equal (left, mp5.bulletsLeft);
 		Assert.Equal (220, mp5.ammo);
+
+		// Switched to the pistol: it fires, and the hidden mp5 holds its clip.
+		Scene.Find ("Target").tag = "Flesh";
+		mp5.gameObject.SetActive (false);
+		Scene.Find ("M1911").SetActive (true);
+		Program.Play ("wait:0.5");
+		Assert.Equal (220, mp5.ammo);
+		Assert.True (Scene.Weapon ("M1911").bulletsLeft < 30);
 	}
 
 	[Fact]
