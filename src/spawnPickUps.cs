@@ -157,7 +157,7 @@ public class spawnPickUps : MonoBehaviour {
 		SelctAmmo ();
 		// With no weapon owned the pick is slot 0, whatever the inspector left there; nothing spawns
 		// when it is empty.
-		if (index == 0 && !ammoRefArry [ammoSpawn]) {
+		if(index == 0 && !ammoRefArry [ammoSpawn]) {
 			return;
 		}
 		// The pick is redrawn until it lands on a non-empty slot.

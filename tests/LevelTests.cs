@@ -75,7 +75,7 @@ public class LevelTests {
 		Assert.Equal (left, mp5.bulletsLeft);
 		Assert.Equal (220, mp5.ammo);
 
-		// Switched to the pistol: it fires, and the hidden mp5 holds its clip.
+		// Switched to the pistol: it fires, and the hidden mp5 spends no ammo.
 		Scene.Find ("Target").tag = "Flesh";
 		mp5.gameObject.SetActive (false);
 		Scene.Find ("M1911").SetActive (true);
